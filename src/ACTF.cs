@@ -1,0 +1,7 @@
+public static class ACTF
+{
+    public static int __ACTF(bool ACT, int VALUE, int DEFAULT)
+    {
+        return ACT ? VALUE : DEFAULT;
+    }
+}
